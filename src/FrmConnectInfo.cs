@@ -75,6 +75,8 @@ namespace LCTServerProvider
             reconnectColum.DataPropertyName = "Reconnect";
             reconnectColum.Name = "Reconnect";
             reconnectColum.HeaderText = _listHeadNames[5];
+            // Added before its link settings: under Mono those setters repaint the column's grid.
+            dataGridView_ConnectInfo.Columns.Add(reconnectColum);
             reconnectColum.Text = _listHeadNames[5];
             reconnectColum.LinkBehavior = LinkBehavior.HoverUnderline;
             reconnectColum.TrackVisitedState = true;
@@ -82,7 +84,6 @@ namespace LCTServerProvider
             reconnectColum.UseColumnTextForLinkValue = true;
             reconnectColum.MinimumWidth = 50;
             reconnectColum.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
-            dataGridView_ConnectInfo.Columns.Add(reconnectColum);
 
             dataGridView_ConnectInfo.ReadOnly = true;
 
@@ -148,6 +149,8 @@ namespace LCTServerProvider
                 // row on later calls.
                 dataGridView_ConnectInfo.Rows.Add(1);
                 sameRow = dataGridView_ConnectInfo.RowCount - 1;
+                // Mono's link cells drop the column's UseColumnTextForLinkValue, so the link gets its text here.
+                dataGridView_ConnectInfo[5, sameRow].Value = _listHeadNames[5];
                 dataGridView_ConnectInfo.CurrentCell = dataGridView_ConnectInfo.Rows[sameRow].Cells[0];
             }
             if (FrmMain.CtrllerProcessor.EquipmentTable.ContainsKey(port))

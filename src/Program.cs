@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Windows.Forms;
 using Nova.Server.Log;
-using Nova.Windows.Forms.CustomMessageBox;
 
 namespace LCTServerProvider
 {
