@@ -20,6 +20,7 @@ namespace Nova.LCT.Message.Server
         private static readonly byte[] _answerHead = { 0xaa, 0x55 };
         private const int ANSWER_WAIT_MS = 300;
         private readonly string _portName;
+        private NetworkInterface _card;
         private volatile bool _isStopped;
 
         /// <param name="portName">The one serial port to use, or null for every serial port.</param>
@@ -77,7 +78,7 @@ namespace Nova.LCT.Message.Server
                 }
                 else if (port == EthernetDeviceEnumerator.CurrentNetWorkCard)
                 {
-                    info = Listen(port);
+                    info = Listen(_card);
                 }
                 else
                 {
@@ -118,9 +119,9 @@ namespace Nova.LCT.Message.Server
             List<NetworkInterface> cards = EthernetDeviceEnumerator.GetValidInterface();
             if (cards.Count > 0)
             {
-                NetworkInterface card = cards.Find(c => c.Description == EthernetDeviceEnumerator.SelectedNetWorkCard) ?? cards[0];
-                EthernetDeviceEnumerator.CurrentNetWorkCard = card.Description;
-                ports.Add(card.Description);
+                _card = cards.Find(c => c.Description == EthernetDeviceEnumerator.SelectedNetWorkCard) ?? cards[0];
+                EthernetDeviceEnumerator.CurrentNetWorkCard = _card.Description;
+                ports.Add(_card.Description);
             }
             if (IsEnableVirtualSender)
             {
@@ -151,9 +152,8 @@ namespace Nova.LCT.Message.Server
         /// <summary>
         /// Only listens on the card for a controller's answer: nothing is ever sent on a network card.
         /// </summary>
-        private static EquipmentInfo Listen(string cardDescription)
+        private static EquipmentInfo Listen(NetworkInterface card)
         {
-            NetworkInterface card = EthernetDeviceEnumerator.GetValidInterface().Find(c => c.Description == cardDescription);
             foreach (LibPcapLiveDevice device in LibPcapLiveDeviceList.New())
             {
                 if (!device.Name.Contains(card.Id))
@@ -191,7 +191,7 @@ namespace Nova.LCT.Message.Server
                 }
                 return new EquipmentInfo { CommResult = CommResults.NoResponse };
             }
-            throw new IOException("No capture device for " + cardDescription);
+            throw new IOException("No capture device for " + card.Description);
         }
 
         private static EquipmentInfo ParseAnswer(byte[] data, int offset, int count)
