@@ -249,9 +249,12 @@ namespace LCTServerProvider
                 return;
             }
             GraphicsPath path = CreatePath();
+            Region oldRegion = this.Region;
             // The region is taken from the current size, so it has to be set again after the form
             // is resized.
             this.Region = new Region(path);
+            path.Dispose();
+            oldRegion?.Dispose();
         }
 
         private GraphicsPath CreatePath()
@@ -339,7 +342,7 @@ namespace LCTServerProvider
 
         private void FrmConnectInfo_Paint(object sender, PaintEventArgs e)
         {
-            GraphicsPath gPath = CreatePath();
+            using (GraphicsPath gPath = CreatePath())
             using (Pen pen = new Pen(Color.FromArgb(150, 199, 250), 4))
             {
                 e.Graphics.DrawPath(pen, gPath);
