@@ -55,12 +55,12 @@ namespace LCTServerProvider
 
             // This column holds the connection count, so its header is "Count" (_listHeadNames[4])
             // even though it is added before Status.
-            DataGridViewTextBoxColumn timeColum = new DataGridViewTextBoxColumn();
-            timeColum.DataPropertyName = "ConnectCount";
-            timeColum.Name = "ConnectCount";
-            timeColum.HeaderText = _listHeadNames[4];
-            timeColum.Width = 40;
-            dataGridView_ConnectInfo.Columns.Add(timeColum);
+            DataGridViewTextBoxColumn connectCountColum = new DataGridViewTextBoxColumn();
+            connectCountColum.DataPropertyName = "ConnectCount";
+            connectCountColum.Name = "ConnectCount";
+            connectCountColum.HeaderText = _listHeadNames[4];
+            connectCountColum.Width = 40;
+            dataGridView_ConnectInfo.Columns.Add(connectCountColum);
 
             DataGridViewTextBoxColumn statusColum = new DataGridViewTextBoxColumn();
             statusColum.DataPropertyName = "Status";
@@ -268,12 +268,12 @@ namespace LCTServerProvider
             r.Y = 0;
             r.Width = this.Width;
             r.Height = this.Height;
-            int RectArcDegree = 10;
+            int arcDiameter = 10;
             int borderOffset = 0;
-            gPath.AddArc(r.X, r.Y, RectArcDegree, RectArcDegree, 180, 90);
-            gPath.AddArc(r.Right - RectArcDegree - borderOffset, r.Y, RectArcDegree, RectArcDegree, 270, 90);
-            gPath.AddArc(r.Right - RectArcDegree - borderOffset, r.Bottom - RectArcDegree - borderOffset, RectArcDegree, RectArcDegree, 0, 90);
-            gPath.AddArc(r.X, r.Bottom - RectArcDegree - borderOffset, RectArcDegree, RectArcDegree, 90, 90);
+            gPath.AddArc(r.X, r.Y, arcDiameter, arcDiameter, 180, 90);
+            gPath.AddArc(r.Right - arcDiameter - borderOffset, r.Y, arcDiameter, arcDiameter, 270, 90);
+            gPath.AddArc(r.Right - arcDiameter - borderOffset, r.Bottom - arcDiameter - borderOffset, arcDiameter, arcDiameter, 0, 90);
+            gPath.AddArc(r.X, r.Bottom - arcDiameter - borderOffset, arcDiameter, arcDiameter, 90, 90);
             gPath.CloseFigure();
             return gPath;
         }
