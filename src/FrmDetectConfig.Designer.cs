@@ -18,7 +18,7 @@ namespace LCTServerProvider
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FrmDetectConfig));
             this.checkBox_autoDetectController = new System.Windows.Forms.CheckBox();
             this.label_detectInterval = new System.Windows.Forms.Label();
-            this.seperatePanel_PLC = new Nova.Control.Panel.SeperatePanel();
+            this.seperatePanel_detectInterval = new Nova.Control.Panel.SeperatePanel();
             this.seperatePanel_controller = new Nova.Control.Panel.SeperatePanel();
             this.crystalButton_ok = new Nova.Control.CrystalButton();
             this.crystalButton_cancel = new Nova.Control.CrystalButton();
@@ -51,18 +51,18 @@ namespace LCTServerProvider
             this.label_detectInterval.TabIndex = 2;
             this.label_detectInterval.Text = "Detect interval:";
             // 
-            // seperatePanel_PLC
+            // seperatePanel_detectInterval
             // 
-            this.seperatePanel_PLC.BackColor = System.Drawing.Color.Transparent;
-            this.seperatePanel_PLC.ColorGradualType = Nova.Control.Panel.GradualColorPanel.GradualType.Vertical;
-            this.seperatePanel_PLC.GradualStartColor = System.Drawing.Color.Blue;
-            this.seperatePanel_PLC.GradualStopColor = System.Drawing.Color.LightBlue;
-            this.seperatePanel_PLC.Location = new System.Drawing.Point(51, 98);
-            this.seperatePanel_PLC.Name = "seperatePanel_PLC";
-            this.seperatePanel_PLC.SeperateLineHeight = 2;
-            this.seperatePanel_PLC.Size = new System.Drawing.Size(234, 19);
-            this.seperatePanel_PLC.TabIndex = 4;
-            this.seperatePanel_PLC.Text = "Detect Interval Config";
+            this.seperatePanel_detectInterval.BackColor = System.Drawing.Color.Transparent;
+            this.seperatePanel_detectInterval.ColorGradualType = Nova.Control.Panel.GradualColorPanel.GradualType.Vertical;
+            this.seperatePanel_detectInterval.GradualStartColor = System.Drawing.Color.Blue;
+            this.seperatePanel_detectInterval.GradualStopColor = System.Drawing.Color.LightBlue;
+            this.seperatePanel_detectInterval.Location = new System.Drawing.Point(51, 98);
+            this.seperatePanel_detectInterval.Name = "seperatePanel_detectInterval";
+            this.seperatePanel_detectInterval.SeperateLineHeight = 2;
+            this.seperatePanel_detectInterval.Size = new System.Drawing.Size(234, 19);
+            this.seperatePanel_detectInterval.TabIndex = 4;
+            this.seperatePanel_detectInterval.Text = "Detect Interval Config";
             // 
             // seperatePanel_controller
             // 
@@ -182,7 +182,7 @@ namespace LCTServerProvider
             this.Controls.Add(this.crystalButton_cancel);
             this.Controls.Add(this.crystalButton_ok);
             this.Controls.Add(this.seperatePanel_controller);
-            this.Controls.Add(this.seperatePanel_PLC);
+            this.Controls.Add(this.seperatePanel_detectInterval);
             this.Controls.Add(this.label_detectInterval);
             this.Controls.Add(this.checkBox_autoDetectController);
             this.DoubleBuffered = true;
@@ -197,7 +197,7 @@ namespace LCTServerProvider
 
         private System.Windows.Forms.CheckBox checkBox_autoDetectController;
         private System.Windows.Forms.Label label_detectInterval;
-        private Nova.Control.Panel.SeperatePanel seperatePanel_PLC;
+        private Nova.Control.Panel.SeperatePanel seperatePanel_detectInterval;
         private Nova.Control.Panel.SeperatePanel seperatePanel_controller;
         private Nova.Control.CrystalButton crystalButton_ok;
         private Nova.Control.CrystalButton crystalButton_cancel;
