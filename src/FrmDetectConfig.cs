@@ -52,7 +52,7 @@ namespace LCTServerProvider
         {
             // The 10-second floor applies only while auto-detect is checked; with it off, a
             // smaller interval is stored unchanged.
-            if (checkBox_autoDetectController.Checked && (int)numericUpDown_ConnectInterval.Value < 10)
+            if (checkBox_autoDetectController.Checked && numericUpDown_ConnectInterval.Value < 10)
             {
                 CustomMessageBox.ShowCustomMessageBox(this, "The detect inteval can not be set to Less than 10 seconds!");
                 return;
